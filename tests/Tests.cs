@@ -21,11 +21,11 @@ namespace Tests {
             Check("venta", () => service.venta("clave", "a&b") == "OK a&b");
             Check("Beginventa", () => {
                 ManualResetEvent done = new ManualResetEvent(false);
-                IAsyncResult call = service.Beginventa("clave", "sale 2", result => done.Set(), "state");
-                return done.WaitOne(10000) && (string)call.AsyncState == "state" && service.Endventa(call) == "OK sale 2";
+                IAsyncResult call = service.Beginventa("clave", "b", result => done.Set(), "state");
+                return done.WaitOne(10000) && (string)call.AsyncState == "state" && service.Endventa(call) == "OK b";
             });
             Check("empty seguridad", () => {
-                try { service.venta("", "sale 3"); } catch (SoapException) { return true; }
+                try { service.venta("", "c"); } catch (SoapException) { return true; }
                 return false;
             });
             Console.WriteLine(passed + " passed, " + failed + " failed");
